@@ -8,7 +8,7 @@ public class SplashExample : MonoBehaviour
     private SplashAd ad;
     /// <summary>
     /// Static so the nested listener, which has no reference to this MonoBehaviour, can set it; it
-    /// is shared by all instances and never reset here.
+    /// is shared by all instances and cleared by each new load.
     /// </summary>
     private static bool isLoaded;
     private static AndroidJavaObject container;
@@ -16,17 +16,29 @@ public class SplashExample : MonoBehaviour
     // 加载开屏广告
     public void LoadSplash()
     {
-            }
+        LoadAd(Constants.splashPosId);
+    }
 
     // 请求预加载开屏广告
     public void PreloadSplash()
     {
-            }
+        new SplashAd(Constants.splashPosId).Preload();
+    }
 
     // 加载开屏视频广告
     public void LoadVideoSplash()
     {
-            }
+        LoadAd(Constants.videoSplashPosId);
+    }
+
+    // A new ad is not loaded until its listener says so
+    private void LoadAd(string posId)
+    {
+        isLoaded = false;
+        ad = new SplashAd(posId);
+        ad.SetListener(new ExampleSplashAdListener());
+        ad.LoadAd();
+    }
 
     // 使用开屏广告加载好的广告数据进行展示前，请提供一个开屏广告的容器，用来展示获取的广告数据
     public void ShowSplashAd()
