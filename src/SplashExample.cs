@@ -48,9 +48,8 @@ public class SplashExample : MonoBehaviour
         if (ad == null || !isLoaded)
         {
             string toast = "请先加载广告";
-            // When the ad is null and the load flag is also false, the "wait for loading" message
-            // wins over "load first".
-            if (!isLoaded)
+            // No ad yet means "load first"; an ad whose load hasn't ended means "wait for loading".
+            if (ad != null)
             {
                 toast = "等待广告加载完成";
             }
@@ -83,9 +82,7 @@ public class SplashExample : MonoBehaviour
         {
             int code = error.GetErrorCode();
             string msg = error.GetErrorMsg();
-            // The message is appended without a separator, and the error code is read but not
-            // reported.
-            string toast = "OnError" + msg;
+            string toast = "OnError code=" + code + ", msg=" + msg;
             ToastHelper.ShowToast(toast, false);
             Debug.unityLogger.Log(Constants.tagForLog, toast);
         }

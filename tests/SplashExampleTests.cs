@@ -40,4 +40,18 @@ public class SplashExampleTests
         Assert.Equal("Preload " + Constants.splashPosId + "\n", Expect(example => example.PreloadSplash()));
         Expect(example => example.LoadVideoSplash(), "LoadAd " + Constants.videoSplashPosId, "toast: OnAdLoaded");
     }
+
+    [Fact]
+    public void RefusalsAndLoadErrorsSayWhatHappened()
+    {
+        Expect(example => example.ShowSplashAd(), "toast: 请先加载广告");
+        string output = Expect(example =>
+        {
+            example.LoadSplash();
+            SplashAd.LoadError = new AdError(5004, "no ad");
+            example.LoadSplash();
+            example.ShowSplashAd();
+        }, "toast: OnError code=5004, msg=no ad", "toast: 等待广告加载完成");
+        Assert.DoesNotContain("addContentView", output);
+    }
 }
